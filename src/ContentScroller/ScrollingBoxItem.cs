@@ -1,0 +1,6 @@
+namespace ContentScroller
+{
+    public abstract class ScrollingBoxItem
+    {
+    }
+}
