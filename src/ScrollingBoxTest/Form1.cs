@@ -30,7 +30,7 @@ namespace ScrollingBoxTest
         private String appPath;
         string winDir = System.Environment.GetEnvironmentVariable("windir");
         private Thread thrDownload;
-        private Stream strLocal;
+        private Stream strLocal = Stream.Null;
         private NetworkStream strRemote;
         private delegate void UpdateProgressCallback(Int64 BytesRead, Int64 TotalBytes);
         private delegate void UpdateStatusCallback(String StatusMessage);
@@ -55,6 +55,7 @@ namespace ScrollingBoxTest
             checkBox2.Checked = Properties.Settings.Default.PPT;
 
             thrDownload = new Thread(new ThreadStart(StartReceiving));
+            thrDownload.IsBackground = true;
             thrDownload.Start();
 
             watcher();
@@ -415,57 +416,66 @@ namespace ScrollingBoxTest
             //'Create an instance of TcpListener and assign the IP Address and the port
             if (tlsServer == null)
             {
-                tlsServer = new TcpListener(ipadd, Convert.ToInt32(txtPort.Text));
+                tlsServer = new TcpListener(ipadd, Convert.ToInt32(Properties.Settings.Default.txtPort));
             }
 
 
             //'Start the TcpLister
             tlsServer.Start();
 
-            //'Create an instance of a tcp client
-            using (TcpClient tcpclient = tlsServer.AcceptTcpClient())
+            while (true)
             {
-                //'Get the tcp client data stream
-                strRemote = tcpclient.GetStream();
-                //Create a Byte array for the infromation coming from the socket
-                int iRead = 0;
-                Byte[] bytes = new Byte[0x40000];
-
-                //Read the FileName From Stream
-                iRead = strRemote.Read(bytes, 0, 0x40000);
-                String strFileName = Encoding.ASCII.GetString(bytes, 0, iRead);
-
-                //Create a file on stream, only inside the Contents folder
-                String strContents = Path.GetFullPath(appPath + "\\Contents\\");
-                String strTarget = Path.GetFullPath(Path.Combine(strContents, strFileName));
-                if (strTarget.StartsWith(strContents, StringComparison.OrdinalIgnoreCase) && strTarget.Length > strContents.Length)
+                //'Create an instance of a tcp client
+                try
                 {
-                    strLocal = new FileStream(strTarget, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+                    using (TcpClient tcpclient = tlsServer.AcceptTcpClient())
+                    {
+                        //'Get the tcp client data stream
+                        strRemote = tcpclient.GetStream();
+                        //Create a Byte array for the infromation coming from the socket
+                        int iRead = 0;
+                        Byte[] bytes = new Byte[0x40000];
+
+                        //Read the FileName From Stream
+                        iRead = strRemote.Read(bytes, 0, 0x40000);
+                        String strFileName = Encoding.ASCII.GetString(bytes, 0, iRead);
+
+                        //Create a file on stream, only inside the Contents folder
+                        String strContents = Path.GetFullPath(appPath + "\\Contents\\");
+                        String strTarget = Path.GetFullPath(Path.Combine(strContents, strFileName));
+                        if (strTarget.StartsWith(strContents, StringComparison.OrdinalIgnoreCase) && strTarget.Length > strContents.Length)
+                        {
+                            strLocal = new FileStream(strTarget, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+                        }
+                        else
+                        {
+                            strLocal = Stream.Null;
+                        }
+                        strLocal.Flush();
+
+                        bytes = new Byte[0x40000];
+                        iRead = strRemote.Read(bytes, 0, 0x40000);
+
+
+                        bytes = new Byte[0x40000];
+                        while ((iRead = strRemote.Read(bytes, 0, bytes.Length)) > 0)
+                        {
+                            strLocal.Write(bytes, 0, iRead);
+                        }
+                        strLocal.Flush();
+                    }
                 }
-                else
+                catch (IOException)
                 {
-                    strLocal = Stream.Null;
+                    //the sender dropped the connection: close what came so far and listen on
                 }
-                strLocal.Flush();
+                frm2open = false;
+                strLocal.Close();
+                strRemote.Close();
+                tlsServer.Stop();
 
-                bytes = new Byte[0x40000];
-                iRead = strRemote.Read(bytes, 0, 0x40000);
-
-
-                bytes = new Byte[0x40000];
-                while ((iRead = strRemote.Read(bytes, 0, bytes.Length)) > 0)
-                {
-                    strLocal.Write(bytes, 0, iRead);
-                }
-                strLocal.Flush();
+                tlsServer.Start();
             }
-            frm2open = false;
-            strLocal.Close();
-            strRemote.Close();
-            tlsServer.Stop();
-
-            tlsServer.Start();
-            StartReceiving();
         }
 
         public void watcher()

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -37,8 +38,9 @@ namespace ScrollingBoxTest.Tests
                 .ToArray();
         }
 
-        // As StartReceiving reads it: the name, one write that it drops, then the bytes until the sender closes
-        private static void Send(string name, string text)
+        // As StartReceiving reads it: the name, one write that it drops, then the bytes until the sender closes,
+        // or, when it drops, resets the connection
+        private static void Send(string name, string text, bool drop = false)
         {
             Thread.Sleep(300); // the listener (re)starts
             using (TcpClient client = new TcpClient())
@@ -51,6 +53,10 @@ namespace ScrollingBoxTest.Tests
                     byte[] bytes = Encoding.ASCII.GetBytes(part);
                     stream.Write(bytes, 0, bytes.Length);
                     Thread.Sleep(300);
+                }
+                if (drop)
+                {
+                    client.LingerState = new LingerOption(true, 0);
                 }
             }
         }
@@ -78,10 +84,14 @@ namespace ScrollingBoxTest.Tests
             using (Form1 form = Start())
             {
                 Send("../escaped.txt", "out");
+                Send("TextLine2.txt", "cut off", drop: true);
                 Send("TextLine1.txt", "sent over the network");
                 string sent = Path.Combine(Ui.Contents, "TextLine1.txt");
                 Assert.True(Ui.Pump(() => File.Exists(sent) && File.ReadAllText(sent) == "sent over the network"));
                 Assert.False(File.Exists(outside));
+                Assert.Equal("cut off", File.ReadAllText(Path.Combine(Ui.Contents, "TextLine2.txt")));
+                // nor does the listener keep the program alive once its window closes
+                Assert.True(((Thread)typeof(Form1).GetField("thrDownload", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).IsBackground);
             }
         }
 
