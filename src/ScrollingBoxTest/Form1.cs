@@ -23,10 +23,10 @@ namespace ScrollingBoxTest
         public static bool frm2close = false;
         public static bool frm3open = false;
         public static bool frm3close = false;
-        private int tempHeight;
-        private int tempWidth;
-        private int FixHeight = 1280;
-        private int FixWidth = 768;
+        private int userWidth;
+        private int userHeight;
+        private int FixWidth = 1280;
+        private int FixHeight = 768;
         private String appPath;
         string winDir = System.Environment.GetEnvironmentVariable("windir");
         private Thread thrDownload;
@@ -40,8 +40,8 @@ namespace ScrollingBoxTest
         public Form1()
         {
             Screen s = Screen.PrimaryScreen;
-            tempHeight = s.Bounds.Width;
-            tempWidth = s.Bounds.Height;
+            userWidth = s.Bounds.Width;
+            userHeight = s.Bounds.Height;
            
             InitializeComponent();
 
@@ -61,8 +61,8 @@ namespace ScrollingBoxTest
             watcher();
             watcher2();
 
-            getHeight();
-            setHeight();
+            showResolution();
+            setResolution();
         }
 
         private void LoadTxtFile()
@@ -550,22 +550,22 @@ namespace ScrollingBoxTest
         }
 
 
-        private void getHeight()
+        private void showResolution()
         {
-            textBox1.Text = "User Resolution is " + tempWidth.ToString() + " X " + tempHeight.ToString();
+            textBox1.Text = "User Resolution is " + userHeight.ToString() + " X " + userWidth.ToString();
         }
 
-        private void setHeight()
+        private void setResolution()
         {
-            if( !(tempWidth == 768 && tempHeight == 1280)  )
+            if( !(userHeight == FixHeight && userWidth == FixWidth)  )
             {
-                new CResolution(FixHeight, FixWidth);
+                new CResolution(FixWidth, FixHeight);
             }
         }
 
-        private void originalHeight()
+        private void originalResolution()
         {
-            new CResolution(tempHeight, tempWidth);
+            new CResolution(userWidth, userHeight);
         }
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
