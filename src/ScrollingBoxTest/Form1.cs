@@ -271,18 +271,18 @@ namespace ScrollingBoxTest
         }
 
         //This is the show setting button //
-        frmsettings frm1;
+        frmsettings frmSettings;
         private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            if (frm1 == null || frm1.IsDisposed)
+            if (frmSettings == null || frmSettings.IsDisposed)
             {
-                frm1 = new frmsettings();
-                frm1.Show();
+                frmSettings = new frmsettings();
+                frmSettings.Show();
 
             }
             else
-                frm1.BringToFront();
+                frmSettings.BringToFront();
         }
         Form2 frm2;
 
@@ -374,7 +374,7 @@ namespace ScrollingBoxTest
         /// <summary>
         /// exit the application while clicking the button
         /// </summary>
-        private void exitToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Environment.Exit(0);
             this.Close();
@@ -389,7 +389,6 @@ namespace ScrollingBoxTest
        
         private void closeppt()
         {
-            Form2 frm2c = frm2;
         }
 
         private void openppt2()
@@ -437,7 +436,7 @@ namespace ScrollingBoxTest
                         Byte[] bytes = new Byte[0x40000];
 
                         //Read the FileName From Stream
-                        iRead = strRemote.Read(bytes, 0, 0x40000);
+                        iRead = strRemote.Read(bytes, 0, bytes.Length);
                         String strFileName = Encoding.ASCII.GetString(bytes, 0, iRead);
 
                         //Create a file on stream, only inside the Contents folder
@@ -454,7 +453,7 @@ namespace ScrollingBoxTest
                         strLocal.Flush();
 
                         bytes = new Byte[0x40000];
-                        iRead = strRemote.Read(bytes, 0, 0x40000);
+                        iRead = strRemote.Read(bytes, 0, bytes.Length);
 
 
                         bytes = new Byte[0x40000];
